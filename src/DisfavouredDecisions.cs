@@ -37,9 +37,9 @@ public class DisfavouredDecisions : MonoBehaviour {
 
         if (Input.GetKeyDown(nextKey))
         {
-            // The index stops at the list length or roundCount, whichever comes first, so with 10
-            // rounds and 30 scenarios only 11 are ever shown.
-            if (textIndex < scenarioList.Length && textIndex < roundCount)
+            // The index stops at the last scenario or the last round, whichever comes first;
+            // the next press after that shows the end message.
+            if (textIndex < scenarioList.Length - 1 && textIndex < roundCount - 1)
             {
                 textIndex++;
             }
@@ -68,8 +68,8 @@ public class DisfavouredDecisions : MonoBehaviour {
         if (textResult != string.Empty)
         {
             var delim = new string[] { delimiter };
-            // RemoveEmptyEntries drops pieces from back-to-back or trailing delimiters, but
-            // whitespace-only pieces survive and show as blank rounds after Trim.
+            // RemoveEmptyEntries drops pieces from back-to-back or trailing delimiters; pieces
+            // that hold only white space are dropped after Trim.
             var splitText = textResult.Split(delim, System.StringSplitOptions.RemoveEmptyEntries);
             scenarioList = splitText;
 
@@ -77,6 +77,7 @@ public class DisfavouredDecisions : MonoBehaviour {
             {
                 scenarioList[i] = scenarioList[i].Trim();
             }
+            scenarioList = System.Array.FindAll(scenarioList, s => s != string.Empty);
         }
     }
 
