@@ -70,8 +70,7 @@ public class DisfavouredDecisions : MonoBehaviour {
             var delim = new string[] { delimiter };
             // RemoveEmptyEntries drops pieces from back-to-back or trailing delimiters; pieces
             // that hold only white space are dropped after Trim.
-            var splitText = textResult.Split(delim, System.StringSplitOptions.RemoveEmptyEntries);
-            scenarioList = splitText;
+            scenarioList = textResult.Split(delim, System.StringSplitOptions.RemoveEmptyEntries);
 
             for (int i = 0; i < scenarioList.Length; i++)
             {
